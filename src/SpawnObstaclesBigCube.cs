@@ -49,7 +49,6 @@ public class SpawnObstaclesBigCube : MonoBehaviour {
 
 		while(range<=transform.position.z+50)
 		{
-			if(GameController.instance.score<=100)
 			{
 				Debug.Log (range);
 				SpawnBigCube ();
