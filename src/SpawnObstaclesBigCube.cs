@@ -49,8 +49,17 @@ public class SpawnObstaclesBigCube : MonoBehaviour {
 
 		while(range<=transform.position.z+50)
 		{
+			if(GameController.instance.score<=100)
 			{
 				Debug.Log (range);
+				SpawnBigCube ();
+				if(obstacleCount%coinCount == 0 && obstacleCount != 0)
+					SpawnCoin ();
+				range += gap;
+				obstacleCount++;
+			}
+			else
+			{
 				SpawnBigCube ();
 				if(obstacleCount%coinCount == 0 && obstacleCount != 0)
 					SpawnCoin ();

@@ -107,7 +107,9 @@ public class GameSceneTests
     {
         Scenes.LoadGame();
         GameController.instance.score = score;
-        var piece = Scenes.Piece("bigcube", 0, false);
+        var spawn = System.Threading.Tasks.Task.Run(() => Scenes.Piece("bigcube", 0, false));
+        Assert.True(spawn.Wait(10000), "the spawner never finished");
+        var piece = spawn.Result;
 
         AssertFilled(piece, Children(piece), -40, 10, 2, (i, name) => name == "bigCube(Clone)");
     }
