@@ -103,13 +103,12 @@ public class GameSceneTests
     [Theory]
     [InlineData(0)]
     [InlineData(101)]
-    public void BigCubePiecePlacesBigCubesOneGapApartAtAnyScore(int score)
+    public async System.Threading.Tasks.Task BigCubePiecePlacesBigCubesOneGapApartAtAnyScore(int score)
     {
         Scenes.LoadGame();
         GameController.instance.score = score;
-        var spawn = System.Threading.Tasks.Task.Run(() => Scenes.Piece("bigcube", 0, false));
-        Assert.True(spawn.Wait(10000), "the spawner never finished");
-        var piece = spawn.Result;
+        // A spawner that never finishes fails here with a TimeoutException instead of hanging the run.
+        var piece = await System.Threading.Tasks.Task.Run(() => Scenes.Piece("bigcube", 0, false)).WaitAsync(System.TimeSpan.FromSeconds(10));
 
         AssertFilled(piece, Children(piece), -40, 10, 2, (i, name) => name == "bigCube(Clone)");
     }
