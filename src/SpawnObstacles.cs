@@ -51,9 +51,7 @@ public class SpawnObstacles : MonoBehaviour {
 	{
 		if(GameController.instance.score>59)
 		{
-			int rndValue = Random.Range (0, 2);
-
-			if(rndValue == 0)
+			if(Random.Range (0, 2) == 0)
 			{
 				SpawnSpecialCube ();
 				// Set after every winning coin flip, even when SpawnSpecialCube places nothing.

@@ -34,7 +34,7 @@ public class SpawnObstaclesBigCube : MonoBehaviour {
 			// obstacle.
 			range = transform.position.z-30+gap;
 
-			GameObject ground =(GameObject)Instantiate(bigCube, new Vector3(0,1.19f,range-gap), Quaternion.Euler(0,0,0)); 
+			GameObject ground =(GameObject)Instantiate(bigCube, new Vector3(0,1.19f,range-gap), Quaternion.identity); 
 			ground.transform.parent = this.transform;
 		}
 		else

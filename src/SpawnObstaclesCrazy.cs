@@ -53,9 +53,7 @@ public class SpawnObstaclesCrazy : MonoBehaviour {
 		// A coin flip on each Spawn call; the item appears only while Big Cube is locked.
 		if(GameController.instance.score>59)
 		{
-			int rndValue = Random.Range (0, 2);
-
-			if(rndValue == 0)
+			if(Random.Range (0, 2) == 0)
 			{
 				SpawnSpecialCube ();
 			}
