@@ -6,7 +6,7 @@ using System.Collections;
 /// </summary>
 public class SpecialObjectRotation : MonoBehaviour {
 	public float speed;
-	private int[] sites = { 0,-90};
+	private int[] angles = { 0,-90};
 	private Vector3 touchOrigin;
 	private int index = 0;
 
@@ -48,7 +48,7 @@ public class SpecialObjectRotation : MonoBehaviour {
 
 	IEnumerator Rotate()
 	{
-		Quaternion finalRotation = Quaternion.Euler(0, 0,sites[index] );
+		Quaternion finalRotation = Quaternion.Euler(0, 0,angles[index] );
 
 		while (transform.rotation != finalRotation)
 		{
